@@ -1,0 +1,4 @@
+public class CashGoodsInfo {
+    public int id_;
+    public string name_;
+}
