@@ -20,14 +20,14 @@ public class DiamondItemControl : MonoBehaviour {
     }
 
     void CallOrderCode() {
-        if (mControl.NetEvening) {
+        if (mControl.NetWaiting) {
             return;
         }
 
         // The flag lives on the shared shop controller, so it blocks every item's tap until the
         // order request succeeds or fails; any path that returns without reaching OnSuccess or
         // OnFail leaves the shop locked.
-        mControl.NetEvening = true;
+        mControl.NetWaiting = true;
 
         SocketNetCommand cmd = new SocketNetCommand(302, OnSuccess, OnFail);
         cmd.SetHost(SocketManager.GetInstance().GetSLBIPAddress());
@@ -46,7 +46,7 @@ public class DiamondItemControl : MonoBehaviour {
     }
 
     void OnSuccess(JsonValue json) {
-        mControl.NetEvening = false;
+        mControl.NetWaiting = false;
         string orderNo = json.Get("orderNo").GetString();
         GamePlatform.GetInstance().Pay(json, mGood);
         // The shop closes only after Pay has been started.
@@ -54,7 +54,7 @@ public class DiamondItemControl : MonoBehaviour {
     }
 
     void OnFail(JsonValue json) {
-        mControl.NetEvening = false;
+        mControl.NetWaiting = false;
         int sc = json.Get("sc").GetInt();
         // The error text key is built from the server code, e.g. sc 5 reads "server_sc_5".
         ConfirmDlg.CreateTitleDlg(GetText("wrong_lab"), GetText("server_sc_" + sc), null, null, string.Empty, string.Empty, false);

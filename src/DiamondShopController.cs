@@ -1,5 +1,5 @@
 using UnityEngine;
 
 public class DiamondShopController : MonoBehaviour {
-    public bool NetEvening;
+    public bool NetWaiting;
 }
